@@ -59,6 +59,14 @@ namespace Archive_Tool
 			return Encoding.ASCII.GetString(bin, (int)offset, end - (int)offset);
 		}
 
+		/// <summary>
+		/// A replacement file, or the swaps folder, taken from the archive's folder unless rooted.
+		/// </summary>
+		private static string ReplacementPath(string binPath, string swapName)
+		{
+			return Path.Combine(Path.GetDirectoryName(binPath), swapName);
+		}
+
 		public static ArchiveFile[] ParseArchive(string binPath)
 		{
 			try {
@@ -128,7 +136,7 @@ namespace Archive_Tool
 							file.Size = file.StoredSize;
 						} else {
 							file.Flags = "00000000";
-							file.Size = new FileInfo(Path.Combine(Path.GetDirectoryName(binPath), name)).Length;
+							file.Size = new FileInfo(ReplacementPath(binPath, name)).Length;
 						}
 						files[i] = file;
 					}
@@ -149,7 +157,7 @@ namespace Archive_Tool
 			try {
 				byte[] data;
 				if (file.SwapName != null)
-					data = File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(file.BinPath), file.SwapName));
+					data = File.ReadAllBytes(ReplacementPath(file.BinPath, file.SwapName));
 				else {
 					using (BinaryReader lnk = new BinaryReader(File.OpenRead(Path.ChangeExtension(file.BinPath, ".lnk"))))
 					{
@@ -231,11 +239,10 @@ namespace Archive_Tool
 		public static bool SwapFile(ArchiveFile file, string swapDir, string fileName)
 		{
 			try {
-				string archiveDir = Path.GetDirectoryName(file.BinPath);
 				// Names are joined the way the game reads them, for example "mods\HAIR.TMC".
 				string swapName = swapDir + Path.GetFileName(fileName);
-				Directory.CreateDirectory(Path.Combine(archiveDir, swapDir));
-				File.Copy(fileName, Path.Combine(archiveDir, swapName), true);
+				Directory.CreateDirectory(ReplacementPath(file.BinPath, swapDir));
+				File.Copy(fileName, ReplacementPath(file.BinPath, swapName), true);
 				
 				// The new name is appended; field A keeps the first original name offset.
 				byte[] bin = File.ReadAllBytes(file.BinPath);
