@@ -172,7 +172,7 @@ namespace Archive_Tool
 			if (e.Button == MouseButtons.Right)
 			{
 				ListView lv = (ListView)sender;
-				ListViewItem lvItem = (ListViewItem)lv.GetItemAt(e.X, e.Y);
+				ListViewItem lvItem = lv.GetItemAt(e.X, e.Y);
 				
 				if (lvItem != null)
 				{
