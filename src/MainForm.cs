@@ -203,7 +203,6 @@ namespace Archive_Tool
 				Directory.CreateDirectory(savePath);
 				List<Task<Tuple<string, Color>>> tasks = new List<Task<Tuple<string, Color>>>();
 				
-				Task<Tuple<string, Color>> task;
 				ListViewItem[] itemsChecked = new ListViewItem[lvFiles.CheckedItems.Count];
 				lvFiles.CheckedItems.CopyTo(itemsChecked, 0);
 				
@@ -219,11 +218,10 @@ namespace Archive_Tool
 						continue;
 					}
 					// archFile is declared inside the loop, so each task captures its own entry.
-					task = Task<Tuple<string, Color>>.Factory.StartNew(() =>
+					tasks.Add(Task<Tuple<string, Color>>.Factory.StartNew(() =>
 					{
 						return Program.ExtractFile(archFile, savePath + archFile.Name, userFlags);
-					});
-					tasks.Add(task);
+					}));
 				}
 				
 				pbExtract.Maximum = tasks.Count;
@@ -232,13 +230,13 @@ namespace Archive_Tool
 				// Results are collected in order on the UI thread, which stays blocked until every
 				// task finishes. A null result means success, and any message counts against the
 				// final summary.
-				foreach (Task<Tuple<string, Color>> tsk in tasks)
+				foreach (Task<Tuple<string, Color>> task in tasks)
 				{
-					if (tsk.Status != TaskStatus.RanToCompletion)
-						tsk.Wait();
+					if (task.Status != TaskStatus.RanToCompletion)
+						task.Wait();
 					pbExtract.Increment(1);
-					if (tsk.Result != null) {
-						AddToLog(tsk.Result.Item1, tsk.Result.Item2);
+					if (task.Result != null) {
+						AddToLog(task.Result.Item1, task.Result.Item2);
 						if (!atLeastOneError)
 							atLeastOneError = true;
 					}
