@@ -492,13 +492,13 @@ namespace Archive_Tool
 					lvFiles.Items.AddRange(selectedItems.ToArray());
 				} else 
 				{
-					List<ListViewItem> selectedItems2 = new List<ListViewItem>();
+					List<ListViewItem> filteredItems = new List<ListViewItem>();
 					foreach (ListViewItem item in selectedItems) {
 						if (item.SubItems[1].Text.Contains(filterText))
-							selectedItems2.Add(item);
+							filteredItems.Add(item);
 					}
 					
-					lvFiles.Items.AddRange(selectedItems2.ToArray());
+					lvFiles.Items.AddRange(filteredItems.ToArray());
 				}
 				
 				checkedCount = lvFiles.CheckedIndices.Count;
